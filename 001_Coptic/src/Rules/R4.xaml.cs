@@ -1,0 +1,46 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Coptic.Views;
+
+namespace Coptic.Rules
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class R4 : ContentPage
+    {
+        public int Taps;
+
+        public R4()
+        {
+            InitializeComponent();
+        }
+
+        private void Back_OnTapped(object sender, EventArgs e)
+        {
+            Taps++;
+            if (Taps == 1)
+            {
+                Navigation.PopModalAsync(false);
+            }
+            Taps = 0;
+        }
+
+        private void Home_OnTapped(object sender, EventArgs e)
+        {
+            Taps++;
+            if (Taps == 1)
+            {
+                Application.Current.MainPage = new MainPage();
+            }
+            Taps = 0;
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            Navigation.PopModalAsync(false);
+            // Returning true suppresses the platform's default back handling; the modal pop above
+            // takes its place.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.CodeDom.Compiler;
+using Coptic.CopticTexts;
+using Coptic.Letters;
+using Coptic.Rules;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Coptic.Views
+{
+	[XamlFilePath("Views\\MainPage.xaml")]
+	public class MainPage : ContentPage
+	{
+		public int Taps;
+		[GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+		Label Header;
+
+		public ContentPage Intro = new Intro();
+		public ContentPage LettersMaster = new LettersMaster();
+		public ContentPage Numbers = new Numbers();
+		public ContentPage RulesMaster = new RulesMaster();
+		public ContentPage Words = new Words();
+		public ContentPage Phrases = new Phrases();
+		public ContentPage CopticTextsMaster = new CopticTextsMaster();
+		public ContentPage Translator = new Translator();
+
+		public MainPage ()
+		{
+			InitializeComponent ();
+			
+
+		}
+
+		void B1_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(Intro, false);
+			Taps = 0;
+		}
+
+		void B2_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(LettersMaster, false);
+			Taps = 0;
+		}
+
+		void B3_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(Numbers, false);
+			Taps = 0;
+		}
+
+		void B4_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(RulesMaster, false);
+			Taps = 0;
+		}
+
+		void B5_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(Words, false);
+			Taps = 0;
+		}
+
+		void B6_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(Phrases, false);
+			Taps = 0;
+		}
+
+		void B7_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1)
+				Navigation.PushModalAsync(CopticTextsMaster, false);
+			Taps = 0;
+		}
+
+		async void B8_OnClicked(object sender, EventArgs e)
+		{
+			Taps += 1;
+			if (Taps == 1) {
+				await DisplayAlert("", "سيتم استخدام الإنترنت للترجمه.", "إلغاء");
+				Navigation.PushModalAsync(new Translator(), false);
+			}
+			Taps = 0;
+		}
+
+		[GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+		void InitializeComponent()
+		{
+			this.LoadFromXaml(typeof(MainPage));
+			Header = this.FindByName<Label>("Header");
+		}
+	}
+}
