@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace Coptic.Letters
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePathAttribute("Letters\\L30.xaml")]
 	public partial class L30 : ContentPage
 	{
 		public int Taps = 0;

@@ -22,6 +22,14 @@ namespace Coptic.Letters
 						InitializeComponent();
 				}
 
+				private void __InitComponentRuntime()
+				{
+						global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(LettersMaster));
+						// Must follow LoadFromXaml, since the name only exists once the markup
+						// builds the page.
+						this.Header = ((global::Xamarin.Forms.Label)(this.FindByName(@"Header")));
+				}
+
 
 
 				private void Back_OnTapped(object sender, EventArgs e)

@@ -15,6 +15,14 @@ namespace Coptic.Rules
             InitializeComponent();
         }
 
+        private void __InitComponentRuntime()
+        {
+            // Runs first; the lookup below finds nothing until the markup has been loaded.
+            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(R4));
+            // Must match the element's name in the markup.
+            Header = this.FindByName<global::Xamarin.Forms.Label>("Header");
+        }
+
         private void Back_OnTapped(object sender, EventArgs e)
         {
             Taps++;

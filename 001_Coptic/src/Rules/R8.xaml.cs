@@ -36,7 +36,7 @@ namespace Coptic.Rules
             if (Taps == 1)
             {
                 // Replacing MainPage discards the whole navigation stack, this page included.
-                Application.Current.MainPage = new MainPage();
+                Xamarin.Forms.Application.Current.MainPage = new MainPage();
             }
 
             Taps = 0;

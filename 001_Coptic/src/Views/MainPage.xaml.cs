@@ -8,12 +8,9 @@ using Xamarin.Forms.Xaml;
 
 namespace Coptic.Views
 {
-	[XamlFilePath("Views\\MainPage.xaml")]
-	public class MainPage : ContentPage
+	public partial class MainPage : ContentPage
 	{
 		public int Taps;
-		[GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		Label Header;
 
 		public ContentPage Intro = new Intro();
 		public ContentPage LettersMaster = new LettersMaster();
@@ -95,13 +92,6 @@ namespace Coptic.Views
 				Navigation.PushModalAsync(new Translator(), false);
 			}
 			Taps = 0;
-		}
-
-		[GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		void InitializeComponent()
-		{
-			this.LoadFromXaml(typeof(MainPage));
-			Header = this.FindByName<Label>("Header");
 		}
 	}
 }
