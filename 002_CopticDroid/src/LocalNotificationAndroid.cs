@@ -5,6 +5,7 @@ using Android.Media;
 using Xamarin.Forms;
 using Android.Net;
 using Coptic.Droid;
+using Application = Android.App.Application;
 
 [assembly: Dependency(typeof(LocalNotificationAndroid))]
 namespace Coptic.Droid

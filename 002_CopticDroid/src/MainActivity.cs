@@ -1,14 +1,12 @@
 using Android.App;
 using Android.Content.PM;
-using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Android.OS;
 using Xamarin.Forms.Platform.Android;
 
 namespace Coptic.Droid
 {
-    [Activity(Label = "اللغة القبطية", Icon = "@drawable/icon2", Theme = "@style/MainTheme", MainLauncher = false, ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(Label = "اللغة القبطية", Icon = "@drawable/icon2", Theme = "@style/MainTheme", MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : FormsAppCompatActivity
     {
         /// <summary>
