@@ -1,8 +1,10 @@
 // Stand-in for the phone, on a terminal: starts the app and reads the user's commands from
-// standard input (tap N, type TEXT, back, quit) until its end.
+// standard input (tap N, type TEXT, back, quit) until its end. COPTIC_DATA_URL, when set, is
+// the translator's data server.
 using System;
 using AndroidDevice;
 
+Coptic.Views.Translator.DataUrl = Environment.GetEnvironmentVariable("COPTIC_DATA_URL") ?? Coptic.Views.Translator.DataUrl;
 var phone = Phone.Launch(Console.WriteLine);
 Console.Write(phone.Screen());
 string line;

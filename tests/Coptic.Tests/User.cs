@@ -14,7 +14,7 @@ namespace Coptic.Tests
     {
         public static void TapOn(this Phone phone, string text)
         {
-            var line = phone.Screen().Split('\n').First(l => l.StartsWith("[") && l.Contains(text));
+            var line = phone.Screen().Split('\n').First(l => l.StartsWith("[") && l.Substring(l.IndexOf("] ") + 2).Split(" | ").Contains(text));
             phone.Tap(int.Parse(Regex.Match(line, @"^\[(\d+)\]").Groups[1].Value));
         }
 

@@ -30,6 +30,12 @@ namespace Coptic.Views
         public List<string> CopticList = new List<string>();
         public List<string> ArabicList = new List<string>();
         public List<string> MeaningList = new List<string>();
+
+        /// <summary>
+        /// The base address of the server that serves the three word lists.
+        /// </summary>
+        public static string DataUrl = "https://translator-data.example";
+
         public Translator()
         {
             InitializeComponent();
@@ -62,7 +68,7 @@ namespace Coptic.Views
             try
             {
                 var client = new HttpClient();
-                var stringTask = await client.GetStringAsync("https://translator-data.example/translate-coptic");
+                var stringTask = await client.GetStringAsync(DataUrl + "/translate-coptic");
                 // Entries are separated by '-', so an entry can never contain '-'. Surrounding
                 // whitespace is kept and becomes part of the entry.
                 var result = stringTask.Split('-');
@@ -79,7 +85,7 @@ namespace Coptic.Views
             try
             {
                 var client2 = new HttpClient();
-                var stringTask2 = await client2.GetStringAsync("https://translator-data.example/translate-arabic");
+                var stringTask2 = await client2.GetStringAsync(DataUrl + "/translate-arabic");
                 var result2 = stringTask2.Split('-');
                 foreach (var ggg in result2)
                 {
@@ -94,7 +100,7 @@ namespace Coptic.Views
             try
             {
                 var client3 = new HttpClient();
-                var stringTask3 = await client3.GetStringAsync("https://translator-data.example/translate-meaning");
+                var stringTask3 = await client3.GetStringAsync(DataUrl + "/translate-meaning");
                 var result3 = stringTask3.Split('-');
                 foreach (var ggg in result3)
                 {
