@@ -4,6 +4,7 @@ using Android.Content;
 using Android.Media;
 using Xamarin.Forms;
 using Android.Net;
+using Android.OS;
 using Coptic.Droid;
 using Application = Android.App.Application;
 
@@ -16,15 +17,17 @@ namespace Coptic.Droid
     /// </summary>
     public class LocalNotificationAndroid : ILocalNotifications
     {
+        const string ChannelId = "coptic";
+
         public void SendLocalNotification(string title, string description, int iconID)
         {
             var uri = Android.Net.Uri.Parse("http://shop.example/coptic");
             var intent = new Intent(Intent.ActionView);
             intent.SetData(uri);
 
-            // Request code 0 and no flags, so repeated calls reuse the same pending intent;
-            // tapping opens the shop page in a browser.
-            var pendintIntent = PendingIntent.GetActivity( Application.Context, 0, intent,0);
+            // Request code 0, so repeated calls reuse the same pending intent; tapping opens the
+            // shop page in a browser. Android 12 and newer require the mutability flag.
+            var pendintIntent = PendingIntent.GetActivity( Application.Context, 0, intent, PendingIntentFlags.Immutable);
 
             var builder = new Notification.Builder(Application.Context)
                 .SetContentTitle(title)
@@ -38,8 +41,13 @@ namespace Coptic.Droid
 
             // The action button fires the same pending intent as tapping the notification body.
             builder.AddAction(new Notification.Action (Resource.Drawable.logo, "Check mass buckets",(pendintIntent)));
+            // Android 8 and newer drop a notification that is not in a channel the app has created.
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                builder.SetChannelId(ChannelId);
             var notification = builder.Build();
             var notificationManager = Application.Context.GetSystemService(Context.NotificationService) as NotificationManager;
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                notificationManager.CreateNotificationChannel(new NotificationChannel(ChannelId, "اللغة القبطية", NotificationImportance.Default));
 
             // Fixed id 0 means each new notification replaces the previous one instead of
             // stacking.

@@ -1,5 +1,7 @@
 // Stand-in for the Android SDK's Android.App: activities, the application context and
-// notifications. Notifications are kept by NotificationManager instead of being drawn.
+// notifications. Notifications are kept by NotificationManager instead of being drawn. As on
+// Android 12 (Build.VERSION), a pending intent needs a mutability flag and a notification is
+// posted only in a channel that the app has created.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -45,7 +47,31 @@ namespace Android.App
         /// <summary>The intent that firing this pending intent starts.</summary>
         public Intent Intent { get; }
 
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, int flags) => new PendingIntent(intent);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
+        {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S && (flags & (PendingIntentFlags.Immutable | PendingIntentFlags.Mutable)) == 0)
+                throw new ArgumentException("From Android 12 on, a PendingIntent needs PendingIntentFlags.Immutable or PendingIntentFlags.Mutable.");
+            return new PendingIntent(intent);
+        }
+    }
+
+    [Flags]
+    public enum PendingIntentFlags
+    {
+        Immutable = 0x04000000,
+        Mutable = 0x02000000
+    }
+
+    public enum NotificationImportance
+    {
+        Default = 3
+    }
+
+    public sealed class NotificationChannel
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance) => Id = id;
+
+        public string Id { get; }
     }
 
     [Flags]
@@ -65,6 +91,7 @@ namespace Android.App
         public Android.Net.Uri Sound { get; private set; }
         public long[] Vibrate { get; private set; }
         public NotificationDefaults Defaults { get; private set; }
+        public string ChannelId { get; private set; }
         public PendingIntent ContentIntent { get; private set; }
         public bool AutoCancel { get; private set; }
         public IReadOnlyList<Action> Actions { get; private set; }
@@ -100,6 +127,7 @@ namespace Android.App
             public Builder SetDefaults(NotificationDefaults defaults) { notification.Defaults = defaults; return this; }
             public Builder SetContentIntent(PendingIntent intent) { notification.ContentIntent = intent; return this; }
             public Builder SetAutoCancel(bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
+            public Builder SetChannelId(string channelId) { notification.ChannelId = channelId; return this; }
             public Builder AddAction(Action action) { actions.Add(action); return this; }
 
             public Notification Build()
@@ -110,13 +138,24 @@ namespace Android.App
         }
     }
 
-    /// <summary>Keeps the posted notifications by id; a new one replaces the one with its id.</summary>
+    /// <summary>
+    /// Keeps the posted notifications by id; a new one replaces the one with its id. From Android 8
+    /// on, a notification whose channel has not been created is dropped.
+    /// </summary>
     public sealed class NotificationManager
     {
         readonly Dictionary<int, Notification> posted = new Dictionary<int, Notification>();
+        readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
 
         public IReadOnlyDictionary<int, Notification> Posted => posted;
 
-        public void Notify(int id, Notification notification) => posted[id] = notification;
+        public void CreateNotificationChannel(NotificationChannel channel) => channels[channel.Id] = channel;
+
+        public void Notify(int id, Notification notification)
+        {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O && (notification.ChannelId == null || !channels.ContainsKey(notification.ChannelId)))
+                return;
+            posted[id] = notification;
+        }
     }
 }

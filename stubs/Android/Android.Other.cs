@@ -1,6 +1,7 @@
 // Stand-in for the rest of the Android SDK that 002_CopticDroid calls: Android.Media,
-// Android.Net, Android.OS, Android.Views and Android.Views.InputMethods. A window keeps which of
-// its views has focus; the input method manager keeps whether the soft keyboard is shown.
+// Android.Net, Android.OS, Android.Views and Android.Views.InputMethods. The phone runs Android 12
+// (API level 31). A window keeps which of its views has focus; the input method manager keeps
+// whether the soft keyboard is shown.
 using System;
 
 namespace Android.Media
@@ -35,6 +36,20 @@ namespace Android.Net
 
 namespace Android.OS
 {
+    public enum BuildVersionCodes
+    {
+        O = 26,
+        S = 31
+    }
+
+    public static class Build
+    {
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.S;
+        }
+    }
+
     public sealed class Bundle
     {
     }
