@@ -5,6 +5,7 @@ using Android.Views.InputMethods;
 using AndroidDevice;
 using Coptic.Views;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -134,6 +135,34 @@ namespace Coptic.Tests
             phone.TapOn("ترجم");
             Assert.Equal(NotFound, Platform.Current.Alerts.Last().Message);
             Assert.Empty(phone.Page.FindByName<StackLayout>("MainSTL").Children);
+        }
+
+        [Fact]
+        public void AListThatFailedToDownloadIsFetchedAgainWithoutRepeatingTheOthers()
+        {
+            int copticRequests = 0;
+            var server = WebApplication.Create();
+            server.Urls.Add("http://127.0.0.1:0");
+            server.MapGet("/translate-coptic", () => ++copticRequests == 1 ? Results.StatusCode(503) : Results.Text("alwm-rw"));
+            server.MapGet("/translate-arabic", () => Results.Text("جبنه-فم"));
+            server.MapGet("/translate-meaning", () => Results.Text("آلوم-رو"));
+            server.StartAsync().GetAwaiter().GetResult();
+            try
+            {
+                var phone = OpenTranslator(server.Urls.Single());
+                phone.TapOn("عربى ← قبطى");
+                phone.TapOn("<الكلمة>");
+                phone.Type("فم");
+
+                phone.TapOn("ترجم");
+
+                Assert.Contains("rw", phone.Screen());
+                Assert.Equal(2, ((Translator)phone.Page).ArabicList.Count);
+            }
+            finally
+            {
+                server.StopAsync().GetAwaiter().GetResult();
+            }
         }
 
         [Fact]

@@ -61,7 +61,8 @@ namespace Coptic.Views
 
         /// <summary>
         /// The three downloads are independent. A failed request or parse leaves its list as it was
-        /// and is swallowed, so a list can stay empty while the others fill.
+        /// and is swallowed, so a list can stay empty while the others fill. A list that downloads
+        /// replaces what it held, so a later call does not repeat its entries.
         /// </summary>
         public async Task getData()
         {
@@ -72,6 +73,7 @@ namespace Coptic.Views
                 // Entries are separated by '-', so an entry can never contain '-'. Surrounding
                 // whitespace is kept and becomes part of the entry.
                 var result = stringTask.Split('-');
+                CopticList.Clear();
                 foreach (var ggg in result)
                 {
                     CopticList.Add(ggg);
@@ -87,6 +89,7 @@ namespace Coptic.Views
                 var client2 = new HttpClient();
                 var stringTask2 = await client2.GetStringAsync(DataUrl + "/translate-arabic");
                 var result2 = stringTask2.Split('-');
+                ArabicList.Clear();
                 foreach (var ggg in result2)
                 {
                     ArabicList.Add(ggg);
@@ -102,6 +105,7 @@ namespace Coptic.Views
                 var client3 = new HttpClient();
                 var stringTask3 = await client3.GetStringAsync(DataUrl + "/translate-meaning");
                 var result3 = stringTask3.Split('-');
+                MeaningList.Clear();
                 foreach (var ggg in result3)
                 {
                     MeaningList.Add(ggg);
