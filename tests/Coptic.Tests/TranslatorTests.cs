@@ -31,6 +31,7 @@ namespace Coptic.Tests
     public class TranslatorTests : IClassFixture<DataServerFixture>
     {
         const string NotFound = "الكلمه غير موجوده.";
+        const string DownloadFailed = "تعذر تحميل الكلمات من الإنترنت.";
         readonly string url;
 
         public TranslatorTests(DataServerFixture server) => url = server.Url;
@@ -166,10 +167,12 @@ namespace Coptic.Tests
         }
 
         [Fact]
-        public void WithNoServerTheListsStayEmptyAndTranslateFindsNothing()
+        public void WithNoServerOpeningAndTranslatingTellOfTheFailedDownload()
         {
             var phone = OpenTranslator("http://127.0.0.1:9");
             var translator = (Translator)phone.Page;
+            Assert.Equal(DownloadFailed, Platform.Current.Alerts.Last().Message);
+            int alerts = Platform.Current.Alerts.Count;
             phone.TapOn("<الكلمة>");
             foreach (var key in new[] { "r", "w" })
                 phone.TapOn(key);
@@ -177,7 +180,7 @@ namespace Coptic.Tests
             phone.TapOn("ترجم");
 
             Assert.Empty(translator.CopticList);
-            Assert.Equal(NotFound, Platform.Current.Alerts.Last().Message);
+            Assert.Equal(new[] { DownloadFailed }, Platform.Current.Alerts.Skip(alerts).Select(alert => alert.Message));
         }
     }
 }

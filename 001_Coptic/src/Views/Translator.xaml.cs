@@ -60,12 +60,14 @@ namespace Coptic.Views
         }
 
         /// <summary>
-        /// The three downloads are independent. A failed request or parse leaves its list as it was
-        /// and is swallowed, so a list can stay empty while the others fill. A list that downloads
-        /// replaces what it held, so a later call does not repeat its entries.
+        /// The three downloads are independent. A failed request or parse leaves its list as it was,
+        /// so a list can stay empty while the others fill; one alert then tells of the failure, and
+        /// the result is false. A list that downloads replaces what it held, so a later call does
+        /// not repeat its entries.
         /// </summary>
-        public async Task getData()
+        public async Task<bool> getData()
         {
+            var loaded = true;
             try
             {
                 var client = new HttpClient();
@@ -81,7 +83,7 @@ namespace Coptic.Views
             }
             catch (Exception)
             {
-                
+                loaded = false;
             }
             
             try
@@ -97,7 +99,7 @@ namespace Coptic.Views
             }
             catch (Exception)
             {
-                
+                loaded = false;
             }
             
             try
@@ -113,8 +115,14 @@ namespace Coptic.Views
             }
             catch (Exception)
             {
-                
+                loaded = false;
             }
+
+            if (!loaded)
+            {
+                await DisplayAlert("", "تعذر تحميل الكلمات من الإنترنت.", "إلغاء");
+            }
+            return loaded;
         }
 
         /// <summary>
@@ -334,16 +342,18 @@ namespace Coptic.Views
                 {
                     
                     // The lists are downloaded again here in case the download in OnAppearing left
-                    // CopticList empty.
-                    if (CopticList.Count == 0)
+                    // one of them empty. A failed download has shown its alert, and nothing is
+                    // searched.
+                    var loaded = true;
+                    if (CopticList.Count == 0 || ArabicList.Count == 0 || MeaningList.Count == 0)
                     {
-                        await getData();
+                        loaded = await getData();
                     }
 
                     // The search direction is read from the button colours. A grey CopticBTN1
                     // means Arabic input, so the search runs over ArabicList and the results show
                     // Coptic words.
-                    if (CopticBTN1.BackgroundColor == Color.FromHex("#d6d7d7"))
+                    if (loaded && CopticBTN1.BackgroundColor == Color.FromHex("#d6d7d7"))
                     {
                         // The match is exact and case-sensitive with no trimming, and every index
                         // with an equal entry is collected, duplicates included.
@@ -369,7 +379,7 @@ namespace Coptic.Views
 
                     // A grey ArabicBTN1 means Coptic input, so the search runs over CopticList and
                     // the results show Arabic words.
-                    if (ArabicBTN1.BackgroundColor == Color.FromHex("#d6d7d7"))
+                    if (loaded && ArabicBTN1.BackgroundColor == Color.FromHex("#d6d7d7"))
                     {
                         var Avail = Enumerable.Range(0, CopticList.Count)
                             .Where(i => CopticList[i] == Word.Text)
