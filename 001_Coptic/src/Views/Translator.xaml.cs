@@ -12,9 +12,9 @@ namespace Coptic.Views
     public partial class Translator : ContentPage
     {
         /// <summary>
-        /// Each handler raises Taps on entry and resets it to 0 on exit, and only acts when it
+        /// Each handler raises Taps on entry and lowers it again on exit, and only acts when it
         /// finds Taps at 1. A tap that arrives while Translate_OnClicked is suspended at an await
-        /// therefore finds 2 and does nothing.
+        /// therefore finds 2 and does nothing, and leaves Taps at 1 until Translate_OnClicked ends.
         /// </summary>
         public int Taps = 0;
 
@@ -302,7 +302,7 @@ namespace Coptic.Views
                 CopticKeyboard.IsVisible = false;
                 Navigation.PopModalAsync(false);
             }
-            Taps = 0;
+            Taps -= 1;
         }
 
         private void Home_OnTapped(object sender, EventArgs e)
@@ -315,7 +315,7 @@ namespace Coptic.Views
                 // modal page.
                 Application.Current.MainPage = new MainPage();
             }
-            Taps = 0;
+            Taps -= 1;
         }
 
         protected override bool OnBackButtonPressed()
@@ -402,7 +402,7 @@ namespace Coptic.Views
                     }
                 }
             }
-            Taps = 0;
+            Taps -= 1;
         }
 
         private void CopticSTL1_OnTapped(object sender, EventArgs e)
@@ -418,7 +418,7 @@ namespace Coptic.Views
                 CopticBTN1.BackgroundColor = Color.FromHex("#1a88ff");
                 MainSTL.Children.Clear();
             }
-            Taps = 0;
+            Taps -= 1;
         }
 
         private void ArabicSTL1_OnTapped(object sender, EventArgs e)
@@ -432,7 +432,7 @@ namespace Coptic.Views
                 CopticBTN1.BackgroundColor = Color.FromHex("#d6d7d7");
                 MainSTL.Children.Clear();
             }
-            Taps = 0;
+            Taps -= 1;
         }
 
         /// <summary>
