@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Coptic.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -12,7 +13,8 @@ namespace Coptic.CopticTexts
         public int Taps;
         /// <summary>
         /// One Text1 instance is created with this page and pushed on every tap, so the same page
-        /// object is reused on each visit.
+        /// object is reused on each visit. A second quick tap finds it on the modal stack already
+        /// and pushes nothing.
         /// </summary>
         public ContentPage Text1 = new Text1();
 
@@ -24,7 +26,7 @@ namespace Coptic.CopticTexts
         void B1_OnClicked(object sender, EventArgs e)
         {
             Taps++;
-            if (Taps == 1)
+            if (Taps == 1 && !Navigation.ModalStack.Contains(Text1))
             {
                 Navigation.PushModalAsync(Text1,false);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Linq;
 using Coptic.CopticTexts;
 using Coptic.Letters;
 using Coptic.Rules;
@@ -10,6 +11,10 @@ namespace Coptic.Views
 {
 	public partial class MainPage : ContentPage
 	{
+		/// <summary>
+		/// Each handler resets Taps before it returns, so a second quick tap that reaches a handler
+		/// before its page shows is stopped by the modal stack check: a page is pushed only once.
+		/// </summary>
 		public int Taps;
 
 		public ContentPage Intro = new Intro();
@@ -31,7 +36,7 @@ namespace Coptic.Views
 		void B1_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(Intro))
 				Navigation.PushModalAsync(Intro, false);
 			Taps = 0;
 		}
@@ -39,7 +44,7 @@ namespace Coptic.Views
 		void B2_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(LettersMaster))
 				Navigation.PushModalAsync(LettersMaster, false);
 			Taps = 0;
 		}
@@ -47,7 +52,7 @@ namespace Coptic.Views
 		void B3_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(Numbers))
 				Navigation.PushModalAsync(Numbers, false);
 			Taps = 0;
 		}
@@ -55,7 +60,7 @@ namespace Coptic.Views
 		void B4_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(RulesMaster))
 				Navigation.PushModalAsync(RulesMaster, false);
 			Taps = 0;
 		}
@@ -63,7 +68,7 @@ namespace Coptic.Views
 		void B5_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(Words))
 				Navigation.PushModalAsync(Words, false);
 			Taps = 0;
 		}
@@ -71,7 +76,7 @@ namespace Coptic.Views
 		void B6_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(Phrases))
 				Navigation.PushModalAsync(Phrases, false);
 			Taps = 0;
 		}
@@ -79,7 +84,7 @@ namespace Coptic.Views
 		void B7_OnClicked(object sender, EventArgs e)
 		{
 			Taps += 1;
-			if (Taps == 1)
+			if (Taps == 1 && !Navigation.ModalStack.Contains(CopticTextsMaster))
 				Navigation.PushModalAsync(CopticTextsMaster, false);
 			Taps = 0;
 		}
