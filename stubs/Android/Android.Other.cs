@@ -1,4 +1,4 @@
-// Stand-in for the rest of the Android SDK that 002_CopticDroid calls: Android.Media,
+// Stand-in for the rest of the Android SDK that Coptic.Droid calls: Android.Media,
 // Android.Net, Android.OS, Android.Views and Android.Views.InputMethods. The phone runs Android 12
 // (API level 31). A window keeps which of its views has focus; the input method manager keeps
 // whether the soft keyboard is shown.
