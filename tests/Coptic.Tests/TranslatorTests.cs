@@ -58,9 +58,9 @@ namespace Coptic.Tests
             var translator = Assert.IsType<Translator>(phone.Page);
             Assert.Equal(45, translator.CopticList.Count);
             Assert.Equal(45, translator.ArabicList.Count);
-            Assert.Equal(45, translator.MeaningList.Count);
+            Assert.Equal(45, translator.PronunciationList.Count);
             Assert.Equal(new[] { "alwm", "جبنه", "آلوم" },
-                new[] { translator.CopticList[0], translator.ArabicList[0], translator.MeaningList[0] });
+                new[] { translator.CopticList[0], translator.ArabicList[0], translator.PronunciationList[0] });
         }
 
         [Fact]

@@ -23,13 +23,13 @@ namespace Coptic.Views
         public string TransWord = "";
 
         /// <summary>
-        /// CopticList, ArabicList and MeaningList are parallel: index n in each belongs to the same
-        /// dictionary entry. Lookups find an index in one list and read the other two at that
-        /// index.
+        /// CopticList, ArabicList and PronunciationList are parallel: index n in each belongs to
+        /// the same dictionary entry. Lookups find an index in one list and read the other two at
+        /// that index.
         /// </summary>
         public List<string> CopticList = new List<string>();
         public List<string> ArabicList = new List<string>();
-        public List<string> MeaningList = new List<string>();
+        public List<string> PronunciationList = new List<string>();
 
         /// <summary>
         /// The base address of the server that serves the three word lists.
@@ -71,14 +71,14 @@ namespace Coptic.Views
             try
             {
                 var client = new HttpClient();
-                var stringTask = await client.GetStringAsync(DataUrl + "/translate-coptic");
+                var response = await client.GetStringAsync(DataUrl + "/translate-coptic");
                 // Entries are separated by '-', so an entry can never contain '-'. Surrounding
                 // whitespace is kept and becomes part of the entry.
-                var result = stringTask.Split('-');
+                var result = response.Split('-');
                 CopticList.Clear();
-                foreach (var ggg in result)
+                foreach (var word in result)
                 {
-                    CopticList.Add(ggg);
+                    CopticList.Add(word);
                 }
             }
             catch (Exception)
@@ -89,12 +89,12 @@ namespace Coptic.Views
             try
             {
                 var client2 = new HttpClient();
-                var stringTask2 = await client2.GetStringAsync(DataUrl + "/translate-arabic");
-                var result2 = stringTask2.Split('-');
+                var response2 = await client2.GetStringAsync(DataUrl + "/translate-arabic");
+                var result2 = response2.Split('-');
                 ArabicList.Clear();
-                foreach (var ggg in result2)
+                foreach (var word in result2)
                 {
-                    ArabicList.Add(ggg);
+                    ArabicList.Add(word);
                 }
             }
             catch (Exception)
@@ -105,12 +105,12 @@ namespace Coptic.Views
             try
             {
                 var client3 = new HttpClient();
-                var stringTask3 = await client3.GetStringAsync(DataUrl + "/translate-meaning");
-                var result3 = stringTask3.Split('-');
-                MeaningList.Clear();
-                foreach (var ggg in result3)
+                var response3 = await client3.GetStringAsync(DataUrl + "/translate-meaning");
+                var result3 = response3.Split('-');
+                PronunciationList.Clear();
+                foreach (var word in result3)
                 {
-                    MeaningList.Add(ggg);
+                    PronunciationList.Add(word);
                 }
             }
             catch (Exception)
@@ -226,10 +226,9 @@ namespace Coptic.Views
                 main1.Children.Add(Wo, 1, 0);
                 main1.Children.Add(Tras, 0, 0);
 
-                string Meaning = "";
-                // The pronunciation is always taken from MeaningList at the same index, whichever
-                // direction was searched.
-                Meaning = MeaningList[res[i / 2]];
+                // The pronunciation is always taken from PronunciationList at the same index,
+                // whichever direction was searched.
+                string Pronunciation = PronunciationList[res[i / 2]];
                 var Pro = new Label
                 {
                     HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -247,12 +246,12 @@ namespace Coptic.Views
                         0),
                 };
 
-                var TraS = new Label
+                var PronunciationLabel = new Label
                 {
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     VerticalOptions = LayoutOptions.Center,
                     VerticalTextAlignment = TextAlignment.Center,
-                    Text = Meaning,
+                    Text = Pronunciation,
                     FontSize = 22,
                     FontAttributes = FontAttributes.Italic,
                     TextColor = Color.FromHex("#213142"),
@@ -265,7 +264,7 @@ namespace Coptic.Views
                 };
                 
                 main1.Children.Add(Pro, 1, 1);
-                main1.Children.Add(TraS, 0, 1);
+                main1.Children.Add(PronunciationLabel, 0, 1);
 
                 var Main2 = new StackLayout();
                 Main2.Children.Add(main1);
@@ -345,7 +344,7 @@ namespace Coptic.Views
                     // one of them empty. A failed download has shown its alert, and nothing is
                     // searched.
                     var loaded = true;
-                    if (CopticList.Count == 0 || ArabicList.Count == 0 || MeaningList.Count == 0)
+                    if (CopticList.Count == 0 || ArabicList.Count == 0 || PronunciationList.Count == 0)
                     {
                         loaded = await getData();
                     }
