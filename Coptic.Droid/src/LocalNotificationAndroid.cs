@@ -27,7 +27,7 @@ namespace Coptic.Droid
 
             // Request code 0, so repeated calls reuse the same pending intent; tapping opens the
             // shop page in a browser. Android 12 and newer require the mutability flag.
-            var pendintIntent = PendingIntent.GetActivity( Application.Context, 0, intent, PendingIntentFlags.Immutable);
+            var pendingIntent = PendingIntent.GetActivity( Application.Context, 0, intent, PendingIntentFlags.Immutable);
 
             var builder = new Notification.Builder(Application.Context)
                 .SetContentTitle(title)
@@ -36,11 +36,11 @@ namespace Coptic.Droid
                 .SetSound(RingtoneManager.GetDefaultUri(RingtoneType.Notification))
                 .SetVibrate(new long[] { 1000, 1000 })
                 .SetDefaults(NotificationDefaults.All)
-                .SetContentIntent(pendintIntent)
+                .SetContentIntent(pendingIntent)
                 .SetAutoCancel(true);
 
             // The action button fires the same pending intent as tapping the notification body.
-            builder.AddAction(new Notification.Action (Resource.Drawable.logo, "Check mass buckets",(pendintIntent)));
+            builder.AddAction(new Notification.Action (Resource.Drawable.logo, "Check mass buckets", pendingIntent));
             // Android 8 and newer drop a notification that is not in a channel the app has created.
             if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 builder.SetChannelId(ChannelId);

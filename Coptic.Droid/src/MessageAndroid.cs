@@ -16,10 +16,8 @@ namespace Coptic.Droid
             var inputMethodManager = context.GetSystemService(Context.InputMethodService) as InputMethodManager;
 
             // Forms.Context is only an Activity in some hosts; otherwise nothing is hidden.
-            if (inputMethodManager != null && context is Android.App.Activity)
+            if (inputMethodManager != null && context is Android.App.Activity activity)
             {
-                var activity = context as Android.App.Activity;
-
                 // With no focused view the token is null.
                 var token = activity.CurrentFocus?.WindowToken;
                 inputMethodManager.HideSoftInputFromWindow(token, 0);

@@ -1,11 +1,9 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Linq;
 using Coptic.CopticTexts;
 using Coptic.Letters;
 using Coptic.Rules;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Coptic.Views
 {
